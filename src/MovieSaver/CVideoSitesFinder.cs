@@ -1,0 +1,59 @@
+using System;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using System.Net;
+using System.Diagnostics;
+using HDX4VideoSites;
+
+namespace MovieSaver
+{
+	class CVideoSitesFinder
+	{
+		private bool m_bUpdateFound;
+		private string m_sNewVersion = "0.0.0.0";
+		
+		public bool UpdateFound
+		{
+			get{ return m_bUpdateFound;}
+		}
+
+		public string NewVersion
+		{
+			get{ return m_sNewVersion;}
+		}			
+		
+		PribeLiaClass.CDLLUpdate dllUpdate = new PribeLiaClass.CDLLUpdate();
+		System.ComponentModel.BackgroundWorker BackDllUpdate = new System.ComponentModel.BackgroundWorker();
+		System.Net.WebClient downloadDllClient = new System.Net.WebClient();
+		private string dllpath;
+		
+		public void CheckVideoSitesDLL(string sAppManufacturer, string sAppName)
+		{
+			dllpath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+			dllpath += "\\" + sAppManufacturer + "\\" + sAppName + "\\HDX4VideoSites.dll";
+
+			dllUpdate.Init(sAppManufacturer, sAppName, "http://www.ralbevel.example/software/videosites.ini", "videosites_1");
+			dllUpdate.UpdateCheck();
+			if(dllUpdate.bNewVersionFound)
+			{
+				downloadDllClient.DownloadFile(new System.Uri(dllUpdate.sUpdateUrl), dllpath);
+				try
+				{
+					string sAssemblyPath = Application.StartupPath;
+					sAssemblyPath += "\\VideoSitesUpdater.exe";
+					Process MyUpdater = new Process();
+					
+					// Specify StartInfo properties
+					MyUpdater.StartInfo.FileName = sAssemblyPath;
+					MyUpdater.StartInfo.Arguments = "\"" + dllpath + "\"";
+					MyUpdater.StartInfo.UseShellExecute = true;
+					MyUpdater.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+					MyUpdater.Start();
+					m_bUpdateFound = true;
+					m_sNewVersion = dllUpdate.ServerDllVersion;
+				}
+				catch{}
+			}				
+		}
+	}
+}
