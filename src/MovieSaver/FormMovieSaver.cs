@@ -192,6 +192,7 @@ namespace MovieSaver
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(Convert.ToInt32(sProductLCID, 10));
 			
             InitializeComponent();
+            DoSplash();
 
             // The class factory is fetched directly, so the registration object can be created
             // with a license key through IClassFactory2 rather than a plain new.
@@ -286,6 +287,8 @@ namespace MovieSaver
 		{
             Splash splash = new Splash();
             splash.Show();
+            // Under Mono the window paints only from the message queue, so that is let through once.
+            Application.DoEvents();
             // Sleep blocks the calling thread. Called on the UI thread, neither form repaints
             // during the three seconds.
             System.Threading.Thread.Sleep(3000);
@@ -437,7 +440,7 @@ namespace MovieSaver
 			void MenuBtn_MouseDown(object sender, MouseEventArgs e)
 			{
 				// The position is captured on mouse down because Click carries no coordinates.
-				this.menuLoc = new System.Drawing.Point(this.Location.X + e.X, this.Location.Y + e.Y);
+				this.menuLoc = this.MenuBtn.PointToScreen(new System.Drawing.Point(e.X, e.Y));
 
 			}
 
