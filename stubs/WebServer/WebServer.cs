@@ -46,8 +46,9 @@ namespace WebServer
 					sPath = sPath.Substring(0, sPath.IndexOf('?'));
 				string sFile = Path.Combine(s_sRoot, Uri.UnescapeDataString(sPath).TrimStart('/'));
 
-				byte[] aBody = File.Exists(sFile) ? File.ReadAllBytes(sFile) : new byte[0];
-				string sStatus = File.Exists(sFile) ? "200 OK" : "404 Not Found";
+				bool bFound = File.Exists(sFile);
+				byte[] aBody = bFound ? File.ReadAllBytes(sFile) : new byte[0];
+				string sStatus = bFound ? "200 OK" : "404 Not Found";
 				byte[] aHeader = Encoding.ASCII.GetBytes("HTTP/1.0 " + sStatus + "\r\nContent-Length: " + aBody.Length + "\r\nConnection: close\r\n\r\n");
 				try
 				{

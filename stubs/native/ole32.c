@@ -33,7 +33,7 @@ static const GUID IID_IEMRegSys = { 0x5E0B4C22, 0x7A3D, 0x4F61, { 0x9C, 0x2E, 0x
 
 static const char *s_szRuntimeKey = "EMRS-STANDIN-RUNTIME-KEY";
 
-static COMOBJ s_oFactory, s_oRegSys;
+static COMOBJ s_oRegSys;
 
 static int IsGuid(const GUID *a, const GUID *b)
 {

@@ -56,7 +56,8 @@ namespace MovieSaver.Tests
 		/// <summary>The registration dialog as the program makes it, after Enter key.</summary>
 		private static NagScreen ShowKeyEntry()
 		{
-			NagScreen oNag = TestSupport.NewNagScreen(new FormMovieSaver());
+			FormMovieSaver oForm = new FormMovieSaver();
+			NagScreen oNag = new NagScreen(TestSupport.Get<EMRegSysLib.IEMRegSys>(oForm, "oRegSys"), oForm);
 			oNag.Show();
 			TestSupport.Get<Button>(oNag, "button_EnterKey").PerformClick();
 			return oNag;

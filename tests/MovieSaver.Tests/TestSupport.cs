@@ -190,11 +190,6 @@ namespace MovieSaver.Tests
 			return oForm;
 		}
 
-		public static NagScreen NewNagScreen(FormMovieSaver oForm)
-		{
-			return new NagScreen(Get<EMRegSysLib.IEMRegSys>(oForm, "oRegSys"), oForm);
-		}
-
 		public static string FirstUseFile
 		{
 			get { return Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".emregsys_firstuse"); }
