@@ -69,6 +69,7 @@ namespace JalveLin
 			catch
 			{
 			}
+			if(subKey != null) subKey.Close();
 			
 			if(sBannerInitDate == null)
 			{
@@ -89,6 +90,7 @@ namespace JalveLin
 					sBannerInitDate = sYear + sMonth + sDay;
 
 				subKey.SetValue("BannerInitDate",sBannerInitDate);
+				subKey.Close();
 			}
 			
 			// Defining file system paths
@@ -118,25 +120,34 @@ namespace JalveLin
 			// First: Get Banner INI file from the server
 			if(iLastBanner == -1)
 			{
-				iLastBanner = 0;
-				
 				bState = DownloadIni();
 				if(!bState) return;
 				
 				bState = ParseIni();
 				if(!bState) return;
+				
+				iLastBanner = 0;
 			}
 			
-			while(IsExpired());
+			while(IsExpired())
+			{
+				// every banner from here to the list's end has expired: the next call starts over
+				if(iLastBanner == aBanners.Count)
+				{
+					iLastBanner = 0;
+					return;
+				}
+			}
 			
 				CBannerInfo cb = (CBannerInfo) aBanners[iLastBanner];
 	
 				sImageUrl = cb.sBannerUrl;
-				DownloadImage();
-				
-				sLorlaLorImage = sImagePath;
-				sLorlaLorShopLink = cb.sShopLink;
-				iLorlaLorDuration = cb.iDuration;
+				if(DownloadImage())
+				{
+					sLorlaLorImage = sImagePath;
+					sLorlaLorShopLink = cb.sShopLink;
+					iLorlaLorDuration = cb.iDuration;
+				}
 				iLastBanner ++;
 				if(iLastBanner == aBanners.Count) iLastBanner = 0;
 
@@ -243,6 +254,7 @@ namespace JalveLin
 
 			iLastChar = GetPrivateProfileString("general", "version" ,"", sRetBuffer, 512, sIniPath);
 			String sVersion = sRetBuffer.ToString();
+			if(sVersion.Length == 0) return false;
 			int iVersion = Convert.ToInt32 (sVersion, 10);
 			
 			if(iVersion != 1)
@@ -252,6 +264,7 @@ namespace JalveLin
 
 			iLastChar = GetPrivateProfileString("general", "count" ,"", sRetBuffer, 512, sIniPath);
 			String sIniCount = sRetBuffer.ToString();
+			if(sIniCount.Length == 0) return false;
 			int iIniCount = Convert.ToInt32 (sIniCount, 10);
 
 			if(iIniCount <= 0)

@@ -37,6 +37,19 @@ namespace MovieSaver
 			if(dllUpdate.bNewVersionFound)
 			{
 				downloadDllClient.DownloadFile(new System.Uri(dllUpdate.sUpdateUrl), dllpath);
+				// The plug-in comes over plain HTTP, so only one signed with the installed plug-in's
+				// key goes to the updater. An unsigned file makes Verify throw.
+				bool bSigned = false;
+				try
+				{
+					bSigned = new Mono.Security.StrongName(typeof(VideoSites.CFlvFinder).Assembly.GetName().GetPublicKey()).Verify(dllpath);
+				}
+				catch{}
+				if(!bSigned)
+				{
+					System.IO.File.Delete(dllpath);
+					return;
+				}
 				try
 				{
 					string sAssemblyPath = Application.StartupPath;

@@ -618,19 +618,10 @@ namespace MovieSaver
 
 		/// <summary>
 		/// This runs on a worker thread. Errors are swallowed, so a missing banner image or failed
-		/// fetch never stops the app. The first call finds no image, and that exception is
-		/// swallowed too.
+		/// fetch never stops the app. The shown image stays until RunWorkerCompleted replaces it.
 		/// </summary>
 		private void BackWorker_DoWork(object sender, DoWorkEventArgs e)
 		{
-			try
-			{
-				this.BannerBox.Image.Dispose();
-			}
-			catch(Exception x)
-			{
-			}
-
 			try
 			{
 				Banner.GetBannerInformation();
@@ -646,8 +637,11 @@ namespace MovieSaver
 			try
 			{
 				// RunWorkerCompleted runs on the thread that started the worker, here the UI
-				// thread, so BannerBox can be set directly.
-				this.BannerBox.Image = Image.FromFile(Banner.sLorlaLorImage);
+				// thread, so BannerBox can be set directly. The image is read from memory, so the
+				// file stays free for the next download, and the old one is disposed once replaced.
+				Image oldImage = this.BannerBox.Image;
+				this.BannerBox.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(Banner.sLorlaLorImage)));
+				if(oldImage != null) oldImage.Dispose();
 			}
 			catch(Exception x)
 			{
@@ -769,8 +763,8 @@ namespace MovieSaver
 			//Download the File
 			if(bUrlFound == true)
 			{
-			    DownloadVideo();
-				return;
+			    if(DownloadVideo())
+					return;
 			}
 			
 			FileInfoStatus.Text = resources.GetString("TXT_FLV_UNKNOWNURL");
@@ -897,6 +891,7 @@ namespace MovieSaver
 					FileInfoName.Update();
 					FileInfoStatus.Text = "";
 					FileInfoStatus.Update();
+					wcVideoClient.Dispose();
 					// Cancelling the dialog counts as success, not failure, and the UI is reset.
 					return true;
 				}
@@ -930,6 +925,7 @@ namespace MovieSaver
 					FileInfoStatus.Update();
                     this.bDownloadingVideo = false;
                     this.sDownloadFilePath = null;
+					wcVideoClient.Dispose();
 					bresult = false; //Some unknown Error Ocurred
 				}
 				return(bresult);
@@ -985,7 +981,7 @@ namespace MovieSaver
 				if(bReplaceStatus == true)
 				{
 					string val = (string)de.Data.GetData(DataFormats.StringFormat);
-					if(val.Contains("http://") == true)
+					if(val.Contains("http://") == true || val.Contains("https://") == true)
 					{
 						de.Effect = DragDropEffects.Copy;
 					}

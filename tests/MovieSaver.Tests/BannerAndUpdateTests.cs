@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using NUnit.Framework;
@@ -11,20 +12,20 @@ namespace MovieSaver.Tests
 	public class BannerAndUpdateTests : UiTest
 	{
 		[Test]
-		public void BannersShowByPriorityForTheirDurationAndExpiredOnesAreSkipped()
+		public void BannersShowByPriorityForTheirDurationAndExpiredOnesAreSkippedUpToTheListsEnd()
 		{
 			// installed long ago, so that the expiry counts from the banner's upload day
 			new FormMovieSaver();
 			RegistryKey oKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Ralbevel Media\\Movie Saver 2.0");
 			oKey.SetValue("BannerInitDate", "20000101");
-			string sIni = "[general]\nversion=1\ncount=3\n";
-			string[] aBanners = new string[] { "old|9|10", "red|5|0", "blue|1|0" };
+			string sIni = "[general]\nversion=1\ncount=4\n";
+			string[] aBanners = new string[] { "old|9|10", "red|5|0", "blue|3|0", "late|1|10" };
 			for (int i = 0; i < aBanners.Length; i++)
 			{
 				string[] aBanner = aBanners[i].Split('|');
 				sIni += "[" + (i + 1) + "]\nimage=http://www.ralbevel.example/banner/" + aBanner[0] + ".png\nupload=2000-01-01\nexpires=" + aBanner[2] +
 					"\npriority=" + aBanner[1] + "\nshop_link=http://shop.example/" + aBanner[0] + "\nduration=1\n";
-				TestSupport.Serve("banner/" + aBanner[0] + ".png", TestSupport.Png(Color.FromName(aBanner[0] == "old" ? "Green" : aBanner[0]), 40, 10));
+				TestSupport.Serve("banner/" + aBanner[0] + ".png", TestSupport.Png(Color.FromName(aBanner[2] != "0" ? "Green" : aBanner[0]), 40, 10));
 			}
 			TestSupport.Serve("banner/get.php", sIni);
 			try
@@ -43,7 +44,7 @@ namespace MovieSaver.Tests
 					}
 					catch (Exception)
 					{
-						// no image, or the one the banner worker has just disposed
+						// no image yet
 					}
 					string sNow = nShown == Color.Red.ToArgb() ? "red" : nShown == Color.Blue.ToArgb() ? "blue" : nShown == 0 ? "" : "other";
 					if (sNow != "" && !sSeen.EndsWith(sNow + ","))
@@ -54,11 +55,31 @@ namespace MovieSaver.Tests
 				}, 15000), sSeen);
 				Assert.AreEqual("red,blue,red,", sSeen);
 				Assert.AreEqual("http://shop.example/red", sFirstLink);
+
+				// while the worker fetches the next banner, the shown one can still be painted
+				TestSupport.Get<System.Windows.Forms.Timer>(oForm, "BannerTimer").Stop();
+				BackgroundWorker oWorker = TestSupport.Get<BackgroundWorker>(oForm, "BackWorker");
+				Assert.IsTrue(TestSupport.WaitFor(delegate { return !oWorker.IsBusy; }, 5000));
+				typeof(BackgroundWorker).GetMethod("OnDoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oWorker, new object[] { new DoWorkEventArgs(null) });
+				TestSupport.Pixel(oBanner.Image);
 			}
 			finally
 			{
 				oKey.DeleteValue("BannerInitDate");
 			}
+		}
+
+		[Test]
+		public void BannerListIsFetchedAgainWhenTheFirstFetchFailed()
+		{
+			JalveLin.CLorlaLor oLorlaLor = new JalveLin.CLorlaLor();
+			// a name of its own, so that the program's registry key stays as the program makes it
+			oLorlaLor.Init("Ralbevel Media", "Banner Test", "1", 1033);
+			oLorlaLor.GetBannerInformation();
+			TestSupport.Serve("banner/get.php", "[general]\nversion=1\ncount=1\n[1]\nimage=http://www.ralbevel.example/banner/red.png\nshop_link=http://shop.example/red\nduration=5\n");
+			TestSupport.Serve("banner/red.png", TestSupport.Png(Color.Red, 40, 10));
+			oLorlaLor.GetBannerInformation();
+			Assert.AreEqual("http://shop.example/red", oLorlaLor.sLorlaLorShopLink);
 		}
 
 		[Test]
