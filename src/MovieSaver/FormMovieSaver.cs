@@ -44,7 +44,7 @@ namespace MovieSaver
 		private string sUpdateIni = "http://www.ralbevel.example/software/moviesaver.ini";
 		private string sUpdateID = "[moviesaver]";
 		EMUpdateClass.CEMUpdate EmUpdate = new EMUpdateClass.CEMUpdate();
-		JalveLin.CLorlaLor Banner = new JalveLin.CLorlaLor();
+		JalveLin.CBanner Banner = new JalveLin.CBanner();
 		MessageForm messageBox = new MessageForm();
 		HDX4VideoSitesWatcher.CVideoSitesWatcher videoSitesWatcher = new HDX4VideoSitesWatcher.CVideoSitesWatcher();
 		bool bSkinMode = false;
@@ -640,7 +640,7 @@ namespace MovieSaver
 				// thread, so BannerBox can be set directly. The image is read from memory, so the
 				// file stays free for the next download, and the old one is disposed once replaced.
 				Image oldImage = this.BannerBox.Image;
-				this.BannerBox.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(Banner.sLorlaLorImage)));
+				this.BannerBox.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(Banner.sBannerImage)));
 				if(oldImage != null) oldImage.Dispose();
 			}
 			catch(Exception x)
@@ -652,7 +652,7 @@ namespace MovieSaver
 			{
 				// The duration counts timer ticks of 1000 ms, so 30 reloads the banner after about
 				// 30 seconds. A duration of 0 or less stops rotation.
-				if(Banner.iLorlaLorDuration > 0)
+				if(Banner.iBannerDuration > 0)
 				{
 					this.iTimmerTicks = 0;
 					this.BannerTimer.Start();
@@ -667,7 +667,7 @@ namespace MovieSaver
 		{
 			this.iTimmerTicks++;
 
-			if(this.iTimmerTicks >= this.Banner.iLorlaLorDuration)
+			if(this.iTimmerTicks >= this.Banner.iBannerDuration)
 			{
 				// The timer stops before ShowBanner so no further ticks call RunWorkerAsync while
 				// the worker is busy, which would throw.
@@ -681,7 +681,7 @@ namespace MovieSaver
 			Uri shopUri;
 			// Only absolute http or https links go to the shell. Any other scheme or malformed
 			// text is ignored.
-			if(!Uri.TryCreate(Banner.sLorlaLorShopLink, UriKind.Absolute, out shopUri) ||
+			if(!Uri.TryCreate(Banner.sBannerShopLink, UriKind.Absolute, out shopUri) ||
 				(shopUri.Scheme != Uri.UriSchemeHttp && shopUri.Scheme != Uri.UriSchemeHttps))
 			{
 				return;

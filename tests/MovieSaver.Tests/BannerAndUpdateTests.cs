@@ -31,8 +31,8 @@ namespace MovieSaver.Tests
 			try
 			{
 				FormMovieSaver oForm = TestSupport.StartMainWindow();
-				PictureBox oBanner = TestSupport.Get<PictureBox>(oForm, "BannerBox");
-				JalveLin.CLorlaLor oLorlaLor = TestSupport.Get<JalveLin.CLorlaLor>(oForm, "Banner");
+				PictureBox oBannerBox = TestSupport.Get<PictureBox>(oForm, "BannerBox");
+				JalveLin.CBanner oBanner = TestSupport.Get<JalveLin.CBanner>(oForm, "Banner");
 				string sSeen = "";
 				string sFirstLink = null;
 				Assert.IsTrue(TestSupport.WaitFor(delegate
@@ -40,7 +40,7 @@ namespace MovieSaver.Tests
 					int nShown = 0;
 					try
 					{
-						nShown = TestSupport.Pixel(oBanner.Image).ToArgb();
+						nShown = TestSupport.Pixel(oBannerBox.Image).ToArgb();
 					}
 					catch (Exception)
 					{
@@ -50,7 +50,7 @@ namespace MovieSaver.Tests
 					if (sNow != "" && !sSeen.EndsWith(sNow + ","))
 						sSeen += sNow + ",";
 					if (sFirstLink == null && sNow != "")
-						sFirstLink = oLorlaLor.sLorlaLorShopLink;
+						sFirstLink = oBanner.sBannerShopLink;
 					return sSeen.Length > 12;
 				}, 15000), sSeen);
 				Assert.AreEqual("red,blue,red,", sSeen);
@@ -61,7 +61,7 @@ namespace MovieSaver.Tests
 				BackgroundWorker oWorker = TestSupport.Get<BackgroundWorker>(oForm, "BackWorker");
 				Assert.IsTrue(TestSupport.WaitFor(delegate { return !oWorker.IsBusy; }, 5000));
 				typeof(BackgroundWorker).GetMethod("OnDoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oWorker, new object[] { new DoWorkEventArgs(null) });
-				TestSupport.Pixel(oBanner.Image);
+				TestSupport.Pixel(oBannerBox.Image);
 			}
 			finally
 			{
@@ -72,14 +72,14 @@ namespace MovieSaver.Tests
 		[Test]
 		public void BannerListIsFetchedAgainWhenTheFirstFetchFailed()
 		{
-			JalveLin.CLorlaLor oLorlaLor = new JalveLin.CLorlaLor();
+			JalveLin.CBanner oBanner = new JalveLin.CBanner();
 			// a name of its own, so that the program's registry key stays as the program makes it
-			oLorlaLor.Init("Ralbevel Media", "Banner Test", "1", 1033);
-			oLorlaLor.GetBannerInformation();
+			oBanner.Init("Ralbevel Media", "Banner Test", "1", 1033);
+			oBanner.GetBannerInformation();
 			TestSupport.Serve("banner/get.php", "[general]\nversion=1\ncount=1\n[1]\nimage=http://www.ralbevel.example/banner/red.png\nshop_link=http://shop.example/red\nduration=5\n");
 			TestSupport.Serve("banner/red.png", TestSupport.Png(Color.Red, 40, 10));
-			oLorlaLor.GetBannerInformation();
-			Assert.AreEqual("http://shop.example/red", oLorlaLor.sLorlaLorShopLink);
+			oBanner.GetBannerInformation();
+			Assert.AreEqual("http://shop.example/red", oBanner.sBannerShopLink);
 		}
 
 		[Test]

@@ -48,11 +48,11 @@ namespace JalveLin
 	//----------------------------------------	
 	//----------------------------------------
 
-	public class CLorlaLor
+	public class CBanner
 	{
-		public string sLorlaLorImage = "";		
-		public string sLorlaLorShopLink = "";
-		public int iLorlaLorDuration;
+		public string sBannerImage = "";		
+		public string sBannerShopLink = "";
+		public int iBannerDuration;
 
 		//--- Initializing
 		public void Init(string sAppManufacturer, string sAppName, string sAppID, int iAppLCID)
@@ -110,8 +110,8 @@ namespace JalveLin
 											sIniPath = sPath + "\\" + sAppName + ".ini";
 			sIniUrl = "http://www.ralbevel.example/banner/get.php?id=" +  sAppID + "&lid=" + iAppLCID;
 			sImagePath = sPath + "\\" + sAppName + ".dat";
-			sLorlaLorImage = sImagePath;
-			sLorlaLorShopLink = "http://www.ralbevel.example";
+			sBannerImage = sImagePath;
+			sBannerShopLink = "http://www.ralbevel.example";
 		}
 
 		public void GetBannerInformation()
@@ -144,9 +144,9 @@ namespace JalveLin
 				sImageUrl = cb.sBannerUrl;
 				if(DownloadImage())
 				{
-					sLorlaLorImage = sImagePath;
-					sLorlaLorShopLink = cb.sShopLink;
-					iLorlaLorDuration = cb.iDuration;
+					sBannerImage = sImagePath;
+					sBannerShopLink = cb.sShopLink;
+					iBannerDuration = cb.iDuration;
 				}
 				iLastBanner ++;
 				if(iLastBanner == aBanners.Count) iLastBanner = 0;
