@@ -22,7 +22,7 @@ namespace MovieSaver
 			get{ return m_sNewVersion;}
 		}			
 		
-		PribeLiaClass.CDLLUpdate dllUpdate = new PribeLiaClass.CDLLUpdate();
+		DLLUpdateClass.CDLLUpdate dllUpdate = new DLLUpdateClass.CDLLUpdate();
 		System.ComponentModel.BackgroundWorker BackDllUpdate = new System.ComponentModel.BackgroundWorker();
 		System.Net.WebClient downloadDllClient = new System.Net.WebClient();
 		private string dllpath;

@@ -1,11 +1,11 @@
-// Stand-in for the maker's plug-in update check (PribeLiaClass): compares the video-sites plug-in
+// Stand-in for the maker's plug-in update check (DLLUpdateClass): compares the video-sites plug-in
 // offered in an INI file on the maker's web server with the HDX4VideoSites.dll beside the program.
 using System;
 using System.IO;
 using System.Reflection;
 using EMUpdateClass;
 
-namespace PribeLiaClass
+namespace DLLUpdateClass
 {
 	public class CDLLUpdate
 	{
