@@ -467,10 +467,8 @@ namespace MovieSaver
 				// value.
 				RegistryKey baseKey = Registry.CurrentUser;
 				String sSubKey = "SOFTWARE\\"+this.sCompany+"\\"+this.sProduct;
-				RegistryKey progKey = baseKey.OpenSubKey(sSubKey);
-				int pos3 = 1033;
-				progKey = baseKey.CreateSubKey(sSubKey);
-				progKey.SetValue("LCID", pos3.ToString());
+				RegistryKey progKey = baseKey.CreateSubKey(sSubKey);
+				progKey.SetValue("LCID", "1033");
 				this.englishToolStripMenuItem.Checked = true;
 				this.germanToolStripMenuItem.Checked = false;
 				this.netherlandsToolStripMenuItem.Checked = false;
@@ -488,10 +486,8 @@ namespace MovieSaver
                 }
 				RegistryKey baseKey = Registry.CurrentUser;
 				String sSubKey = "SOFTWARE\\"+this.sCompany+"\\"+this.sProduct;
-				RegistryKey progKey = baseKey.OpenSubKey(sSubKey);
-				int pos3 = 1031;
-				progKey = baseKey.CreateSubKey(sSubKey);
-				progKey.SetValue("LCID", pos3.ToString());
+				RegistryKey progKey = baseKey.CreateSubKey(sSubKey);
+				progKey.SetValue("LCID", "1031");
 				this.englishToolStripMenuItem.Checked = false;
 				this.germanToolStripMenuItem.Checked = true;
 				this.netherlandsToolStripMenuItem.Checked = false;
@@ -508,10 +504,8 @@ namespace MovieSaver
                 }
 				RegistryKey baseKey = Registry.CurrentUser;
 				String sSubKey = "SOFTWARE\\"+this.sCompany+"\\"+this.sProduct;
-				RegistryKey progKey = baseKey.OpenSubKey(sSubKey);
-				int pos3 = 1043; //Dutch(Netherlands)
-				progKey = baseKey.CreateSubKey(sSubKey);
-				progKey.SetValue("LCID", pos3.ToString());
+				RegistryKey progKey = baseKey.CreateSubKey(sSubKey);
+				progKey.SetValue("LCID", "1043"); //Dutch(Netherlands)
 				this.englishToolStripMenuItem.Checked = false;
 				this.germanToolStripMenuItem.Checked = false;
 				this.netherlandsToolStripMenuItem.Checked = true;
@@ -528,10 +522,8 @@ namespace MovieSaver
                 }
                 RegistryKey baseKey = Registry.CurrentUser;
                 String sSubKey = "SOFTWARE\\" + this.sCompany + "\\" + this.sProduct;
-                RegistryKey progKey = baseKey.OpenSubKey(sSubKey);
-                int pos3 = 1036; //french
-                progKey = baseKey.CreateSubKey(sSubKey);
-                progKey.SetValue("LCID", pos3.ToString());
+                RegistryKey progKey = baseKey.CreateSubKey(sSubKey);
+                progKey.SetValue("LCID", "1036"); //french
                 this.englishToolStripMenuItem.Checked = false;
                 this.germanToolStripMenuItem.Checked = false;
                 this.netherlandsToolStripMenuItem.Checked = false;
@@ -700,9 +692,7 @@ namespace MovieSaver
 
 		private void BackUpdate_DoWork(object sender, DoWorkEventArgs e)
 		{
-            if (EmUpdate.UpdateCheck() == true)
-            {
-            }
+            EmUpdate.UpdateCheck();
 		}
 
 		private void BackUpdate_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -899,11 +889,8 @@ namespace MovieSaver
 				bool bresult = false;
 				try
 				{
-					string tWholeFile = null;
-					// Appending to null yields the URL string. A null URL becomes "", which makes
-					// the Uri constructor throw into the catch below.
-					tWholeFile += flvFinder.sFLVVideoUrl;
-                    System.Uri videoUri = new System.Uri(tWholeFile);
+					// A null or empty URL makes the Uri constructor throw into the catch below.
+                    System.Uri videoUri = new System.Uri(flvFinder.sFLVVideoUrl);
 
                     // The flag is set before the transfer starts, so a click from now on routes to
                     // CancelAsync.

@@ -79,7 +79,7 @@ namespace MovieSaver
             // 1.199 = 339.
             if (this.Height > m_nRegularHeightWithTextBoxes)
             {  // the font is bigger
-                float fFacor = (float)this.Height / (float)m_nRegularHeightWithTextBoxes;
+                float fFacor = (float)this.Height / m_nRegularHeightWithTextBoxes;
                 m_nDialogHeightWithTextBoxes = (int)Math.Round(m_nRegularHeightWithTextBoxes * fFacor);
                 m_nDialogHeightWithoutTextBoxes = (int)Math.Round(m_nRegularHeightWithoutTextBoxes * fFacor);
             }
