@@ -91,10 +91,10 @@ namespace MovieSaver
             this.Height = m_nDialogHeightWithoutTextBoxes;
 
             // get the current product name
-            System.Reflection.AssemblyTitleAttribute oProductName = (AssemblyTitleAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyTitleAttribute));
+            System.Reflection.AssemblyTitleAttribute oTitle = (AssemblyTitleAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyTitleAttribute));
             // GetCustomAttribute returns null when the assembly lacks the attribute, so
             // AssemblyTitle and AssemblyProduct must be present or this throws.
-            m_sTitle = oProductName.Title;
+            m_sTitle = oTitle.Title;
             AssemblyProductAttribute oProduct = (AssemblyProductAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyProductAttribute));
             m_sProductName = oProduct.Product;
         }
